@@ -1,6 +1,6 @@
 /*
  * Implements a slide-out panel control that toggles between a collapsed state and an expanded
- * state, where an item list appears next to a caption. The dir field tracks the state:
+ * state, where an item list appears next to a caption. The collapsed field tracks the state:
  * Button_Click flips it, and the mouse handlers read it to choose border colours. Loaded must run
  * before the first click, because it moves the list off to the left by the grid's full width and
  * hides it.
@@ -22,7 +22,7 @@ namespace ZallaRex
         /// <summary>
         /// True while the list is collapsed. Hover colouring depends on this value.
         /// </summary>
-        bool dir = true;
+        bool collapsed = true;
         SolidColorBrush graycolor = new SolidColorBrush(System.Windows.Media.Color.FromRgb(190, 190, 190));
         public SlideItemBox()
         {
@@ -32,13 +32,13 @@ namespace ZallaRex
         {
             // Collapsing hides the list and removes its left border. It leaves the translate
             // offset unchanged, so the next expand starts its animation over again.
-            if(dir == false)
+            if(collapsed == false)
             {
                 border.Visibility = System.Windows.Visibility.Hidden;
                 SlideItemContainer.BorderThickness = new Thickness(0, 0, 0, 0);
                 DecreaseArrow.RenderTransform = new RotateTransform(0);
 
-                dir = true;
+                collapsed = true;
             }
             else
             {
@@ -66,7 +66,7 @@ namespace ZallaRex
                 // place rather than swing it around a corner.
                 DecreaseArrow.RenderTransformOrigin = new System.Windows.Point(0.5, 0.5);
                 DecreaseArrow.RenderTransform = new RotateTransform(180);
-                dir = false;
+                collapsed = false;
             }
         }
         /// <summary>
@@ -84,7 +84,7 @@ namespace ZallaRex
         /// </summary>
         private void UserControl_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            if(dir == true)
+            if(collapsed == true)
             {
                 extraBorder.BorderBrush = Brushes.Black;
                 extraBorder2.BorderBrush = Brushes.Black;

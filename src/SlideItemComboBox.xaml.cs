@@ -3,7 +3,8 @@
  * is chosen. Loaded runs Button_Click once, so the control starts collapsed. After that, each
  * click on the button or a left-button release anywhere on the control toggles it. Every toggle
  * checks the list's SelectedItem and switches the caption to a darker colour once something is
- * selected. The dir field is shared state that the mouse handlers read to pick border colours.
+ * selected. The collapsed field is shared state that the mouse handlers read to pick border
+ * colours.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -19,9 +20,9 @@ namespace ZallaRex
     {
         /// <summary>
         /// Starts false, but Loaded calls Button_Click right away, so after loading the control is
-        /// collapsed and dir is true.
+        /// collapsed and this is true.
         /// </summary>
-        bool dir = false;
+        bool collapsed = false;
 
         string selectedString = null;
 
@@ -56,7 +57,7 @@ namespace ZallaRex
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            if (dir == false)
+            if (collapsed == false)
             {
                 border.Visibility = System.Windows.Visibility.Hidden;
                 SlideItemContainer.BorderThickness = new Thickness(0, 0, 0, 0);
@@ -64,7 +65,7 @@ namespace ZallaRex
                 extraBorder.Visibility = System.Windows.Visibility.Hidden;
                 DecreaseArrow.RenderTransform = new RotateTransform(0);
 
-                dir = true;
+                collapsed = true;
             }
             else
             {
@@ -77,7 +78,7 @@ namespace ZallaRex
                 extraBorder.Visibility = System.Windows.Visibility.Visible;
                 DecreaseArrow.RenderTransformOrigin = new System.Windows.Point(0.5, 0.5);
                 DecreaseArrow.RenderTransform = new RotateTransform(180);
-                dir = false;
+                collapsed = false;
             }
             // This check runs after both branches, so the caption stays grey until the first
             // toggle after a selection. Nothing in this class sets it back to grey afterwards.
@@ -92,9 +93,10 @@ namespace ZallaRex
             // The caption starts grey before the initial collapse below.
             selecteddrivetext.Foreground = graycolor;
             border.Visibility = System.Windows.Visibility.Hidden;
-            dir = false;
+            collapsed = false;
             // Passing null is harmless because the handler uses neither the sender nor the event
-            // arguments. Since dir was just set to false, this call takes the collapse branch.
+            // arguments. Since collapsed was just set to false, this call takes the collapse
+            // branch.
             Button_Click(null, null);
         }
 
@@ -103,7 +105,7 @@ namespace ZallaRex
         /// </summary>
         private void UserControl_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            if (dir == true)
+            if (collapsed == true)
             {
                 extraBorder.BorderBrush = highlightcolor;
                 extraBorder2.BorderBrush = highlightcolor;
